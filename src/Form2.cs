@@ -133,7 +133,7 @@ namespace qqcut
 			// output folder before uploadPath is derived from it. A missing file leaves the
 			// startup folder in place.
 			LoadOutputFolder();
-			uploadPath = currentPath + "\\upload";
+			uploadPath = Path.Combine(currentPath, "upload");
 			if (!Directory.Exists(uploadPath))
 			{
 				var newFolder = Directory.CreateDirectory(uploadPath);
@@ -402,14 +402,14 @@ namespace qqcut
 				Bitmap tile6 = Form1.KiCut(bottomArea, 154, 154, 150, 150);
 				Bitmap tile7 = Form1.KiCut(bottomArea, 308, 154, 150, 150);
 				Bitmap tile8 = Form1.KiCut(bottomArea, 462, 154, 150, 150);
-				tile1.Save(currentPath + "\\p1.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
-				tile2.Save(currentPath + "\\p2.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
-				tile3.Save(currentPath + "\\p3.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
-				tile4.Save(currentPath + "\\p4.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
-				tile5.Save(currentPath + "\\p5.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
-				tile6.Save(currentPath + "\\p6.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
-				tile7.Save(currentPath + "\\p7.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
-				tile8.Save(currentPath + "\\p8.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+				tile1.Save(Path.Combine(currentPath, "p1.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+				tile2.Save(Path.Combine(currentPath, "p2.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+				tile3.Save(Path.Combine(currentPath, "p3.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+				tile4.Save(Path.Combine(currentPath, "p4.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+				tile5.Save(Path.Combine(currentPath, "p5.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+				tile6.Save(Path.Combine(currentPath, "p6.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+				tile7.Save(Path.Combine(currentPath, "p7.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+				tile8.Save(Path.Combine(currentPath, "p8.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
 			}
 			//split background
 			Bitmap background= null;
@@ -435,13 +435,13 @@ namespace qqcut
 				// row, so its last 400 rows are exactly what the top box shows.
 				background = Form1.KiCut(this.M_map_bufferpicfull, -this.M_int_mxTop, -this.M_int_myTop-(_fullScreenTopAcutalHeight-_fullScreenTopHeight), 640, _fullScreenTopAcutalHeight);
 			}
-			background.Save(currentPath+"\\bg.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+			background.Save(Path.Combine(currentPath, "bg.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
 			//头像，一般会被覆盖
 			Bitmap topView = new Bitmap(this.pictureBoxTop.Width, this.pictureBoxTop.Height);
 			Graphics graphics2 = Graphics.FromImage(topView);
 			graphics2.DrawImage(this.M_map_bufferpicfull, new Rectangle(0, 0, this.pictureBoxTop.Width, this.pictureBoxTop.Height), new Rectangle(-this.M_int_mxTop, -this.M_int_myTop, this.pictureBoxTop.Width, this.pictureBoxTop.Height), GraphicsUnit.Pixel);
 			Bitmap avatar = Form1.KiCut(topView, 24, 230, 140, 140);
-			avatar.Save(currentPath + "\\avatar.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+			avatar.Save(Path.Combine(currentPath, "avatar.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
 			// An empty name, as passed by the cut button, skips the preview; so does any
 			// one-character name.
 			if (PreviewFileName.Length > 1)
@@ -606,8 +606,8 @@ namespace qqcut
 			}
 			string tempFilename = fc.filePrefix+fc.fileCategory;
 			
-			string tempZip = uploadPath + "\\" + tempFilename + ".zip";
-			string tempPreview = uploadPath + "\\" + tempFilename + ".jpg";
+			string tempZip = Path.Combine(uploadPath, tempFilename + ".zip");
+			string tempPreview = Path.Combine(uploadPath, tempFilename + ".jpg");
 			// CutAllPics must write the images into currentPath before the archive reads them back
 			// from those paths.
 			CutAllPics(tempPreview);
@@ -615,16 +615,16 @@ namespace qqcut
 			// SharpZipLib writes the queued Add entries at CommitUpdate; each entry is stored
 			// under its bare file name.
 			z.BeginUpdate();
-			z.Add(currentPath + "\\p1.jpg", "p1.jpg");
-			z.Add(currentPath + "\\p2.jpg", "p2.jpg");
-			z.Add(currentPath + "\\p3.jpg", "p3.jpg");
-			z.Add(currentPath + "\\p4.jpg", "p4.jpg");
-			z.Add(currentPath + "\\p5.jpg","p5.jpg");
-			z.Add(currentPath + "\\p6.jpg", "p6.jpg");
-			z.Add(currentPath + "\\p7.jpg","p7.jpg");
-			z.Add(currentPath + "\\p8.jpg", "p8.jpg");
-			z.Add(currentPath + "\\bg.jpg", "bg.jpg");
-			z.Add(currentPath + "\\avatar.jpg", "avatar.jpg");
+			z.Add(Path.Combine(currentPath, "p1.jpg"), "p1.jpg");
+			z.Add(Path.Combine(currentPath, "p2.jpg"), "p2.jpg");
+			z.Add(Path.Combine(currentPath, "p3.jpg"), "p3.jpg");
+			z.Add(Path.Combine(currentPath, "p4.jpg"), "p4.jpg");
+			z.Add(Path.Combine(currentPath, "p5.jpg"),"p5.jpg");
+			z.Add(Path.Combine(currentPath, "p6.jpg"), "p6.jpg");
+			z.Add(Path.Combine(currentPath, "p7.jpg"),"p7.jpg");
+			z.Add(Path.Combine(currentPath, "p8.jpg"), "p8.jpg");
+			z.Add(Path.Combine(currentPath, "bg.jpg"), "bg.jpg");
+			z.Add(Path.Combine(currentPath, "avatar.jpg"), "avatar.jpg");
 			z.CommitUpdate();
 			z.Close();
 			MessageBox.Show("打包完成，图片在本程序的upload目录下");
