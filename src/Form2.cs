@@ -101,12 +101,13 @@ namespace qqcut
 			else
 			{
 				this.M_int_mxTop = 0;
-				this.M_int_myTop = 446;
+				this.M_int_myTop = -446;
 			}
-			this.M_int_mxBottom = this._bottomPicPosX;
-			// With the defaults this is -(400+114) = -514, so the bottom preview starts 514 rows
-			// into the buffer, directly below the top box and the gap.
-			this.M_int_myBottom = -(this._fullScreenTopHeight + this.m_middle_gap);
+			this.M_int_mxBottom = -this._bottomPicPosX;
+			// With the defaults this is -(400+114) = -514 in logo mode and -(846+114) = -960 in the
+			// others, so the bottom preview starts directly below the top box and the gap, where
+			// reloadPic draws it and MoveBottomPicture clamps it.
+			this.M_int_myBottom = -((this.radioButton3.Checked ? this._fullScreenTopHeight : 846) + this.m_middle_gap);
 			int tempdelta = 0;
 			try
 			{

@@ -74,4 +74,23 @@ public class CutExportTests
 		}
 		Assert.Empty(Directory.GetFiles(w.Output, "*", SearchOption.AllDirectories));
 	}
+
+	/// <summary>
+	/// Cut right after loading: the pictures hold what the previews show. In logo mode the logo
+	/// fills the first 446 rows of bg.jpg and the top preview's rows follow; in the other modes
+	/// they are bg.jpg's last 400 rows.
+	/// </summary>
+	[Theory]
+	[InlineData("radioButton3", 446)]
+	[InlineData("radioButton1", 560)]
+	public void CutBeforeAnyDragHoldsWhatThePreviewsShow(string mode, int topRowInBackground)
+	{
+		Window w = new Window();
+		w.Load(mode, 800, 1262);
+		w.Cut();
+		Image top = w.Control<PictureBox>("pictureBoxTop").Image;
+		Window.AssertShows(top, 0, 0, w.OutputPicture("bg.jpg"), 0, topRowInBackground, 640, 400);
+		Window.AssertShows(top, 24, 230, w.OutputPicture("avatar.jpg"), 0, 0, 140, 140);
+		Window.AssertShows(w.Control<PictureBox>("pictureBoxBottom").Image, 0, 0, w.OutputPicture("p1.jpg"), 0, 0, 150, 150);
+	}
 }
