@@ -8,7 +8,6 @@ namespace qqcut
 		static void Main()
 		{
 			Application.EnableVisualStyles();
-			Application.SetCompatibleTextRenderingDefault(false);
 			Application.Run(new Form2());
 		}
 	}

@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Globalization;
 using System.Resources;
 namespace qqcut.Properties
 {
@@ -9,7 +8,6 @@ namespace qqcut.Properties
 	internal class Resources
 	{
 		private static ResourceManager resourceMan;
-		private static CultureInfo resourceCulture;
 		internal static ResourceManager ResourceManager
 		{
 			get
@@ -21,22 +19,17 @@ namespace qqcut.Properties
 				return resourceMan;
 			}
 		}
-		internal static CultureInfo Culture
-		{
-			get { return resourceCulture; }
-			set { resourceCulture = value; }
-		}
 		internal static Bitmap avatar
 		{
-			get { return (Bitmap)ResourceManager.GetObject("avatar", resourceCulture); }
+			get { return (Bitmap)ResourceManager.GetObject("avatar"); }
 		}
 		internal static Bitmap Zan
 		{
-			get { return (Bitmap)ResourceManager.GetObject("Zan", resourceCulture); }
+			get { return (Bitmap)ResourceManager.GetObject("Zan"); }
 		}
 		internal static Bitmap Logo
 		{
-			get { return (Bitmap)ResourceManager.GetObject("Logo", resourceCulture); }
+			get { return (Bitmap)ResourceManager.GetObject("Logo"); }
 		}
 	}
 }
