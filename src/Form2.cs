@@ -432,9 +432,10 @@ namespace qqcut
 			}
 			else
 			{
-				// The 960-row background starts 560 rows (960-400) above the top preview's source
-				// row, so its last 400 rows are exactly what the top box shows.
-				background = Form1.KiCut(this.M_map_bufferpicfull, -this.M_int_mxTop, -this.M_int_myTop-(_fullScreenTopAcutalHeight-_fullScreenTopHeight), 640, _fullScreenTopAcutalHeight);
+				// As in logo mode, the 960-row background starts 446 rows (960-400-114) above the top
+				// preview's source row and ends with the gap, where the bottom area starts; at the
+				// starting offset -446 it begins at the photo's first row.
+				background = Form1.KiCut(this.M_map_bufferpicfull, -this.M_int_mxTop, -this.M_int_myTop-(_fullScreenTopAcutalHeight-_fullScreenTopHeight-m_middle_gap), 640, _fullScreenTopAcutalHeight);
 			}
 			background.Save(Path.Combine(currentPath, "bg.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
 			//头像，一般会被覆盖

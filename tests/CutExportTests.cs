@@ -76,20 +76,20 @@ public class CutExportTests
 	}
 
 	/// <summary>
-	/// Cut right after loading: the pictures hold what the previews show. In logo mode the logo
-	/// fills the first 446 rows of bg.jpg and the top preview's rows follow; in the other modes
-	/// they are bg.jpg's last 400 rows.
+	/// Cut right after loading: the pictures hold what the previews show. The top preview's rows
+	/// follow the first 446 rows of bg.jpg, which hold the logo in logo mode and the photo's
+	/// first rows in the others.
 	/// </summary>
 	[Theory]
-	[InlineData("radioButton3", 446)]
-	[InlineData("radioButton1", 560)]
-	public void CutBeforeAnyDragHoldsWhatThePreviewsShow(string mode, int topRowInBackground)
+	[InlineData("radioButton3")]
+	[InlineData("radioButton1")]
+	public void CutBeforeAnyDragHoldsWhatThePreviewsShow(string mode)
 	{
 		Window w = new Window();
 		w.Load(mode, 800, 1262);
 		w.Cut();
 		Image top = w.Control<PictureBox>("pictureBoxTop").Image;
-		Window.AssertShows(top, 0, 0, w.OutputPicture("bg.jpg"), 0, topRowInBackground, 640, 400);
+		Window.AssertShows(top, 0, 0, w.OutputPicture("bg.jpg"), 0, 446, 640, 400);
 		Window.AssertShows(top, 24, 230, w.OutputPicture("avatar.jpg"), 0, 0, 140, 140);
 		Window.AssertShows(w.Control<PictureBox>("pictureBoxBottom").Image, 0, 0, w.OutputPicture("p1.jpg"), 0, 0, 150, 150);
 	}
