@@ -518,10 +518,10 @@ namespace qqcut
 		private bool checkPercent()
 		{
 			string text = this.comboBoxRatio.Text;
-			// A value outside 1.0–2.0 resets percent to 1.0 and returns false. A new percent takes
-			// effect only at the next reloadPic.
-			double num = double.Parse(text);
-			if (num < 1.0 || num > 2.0)
+			// Text that is no number, or a value outside 1.0–2.0, resets percent to 1.0 and returns
+			// false. A new percent takes effect only at the next reloadPic.
+			double num;
+			if (!double.TryParse(text, out num) || num < 1.0 || num > 2.0)
 			{
 				MessageBox.Show("请输入一个1到2之间的小数");
 				this.percent = 1.0;

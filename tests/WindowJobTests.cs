@@ -74,11 +74,13 @@ public class WindowJobTests
 		Assert.Equal(new Size(887, 1388), w.Field<Bitmap>("M_map_bufferpicfull").Size);
 	}
 
-	[Fact]
-	public void RatioOutside1To2WarnsAndFallsBackTo1()
+	[Theory]
+	[InlineData("2.5")]
+	[InlineData("abc")]
+	public void RatioThatIsNoNumberOrOutside1To2WarnsAndFallsBackTo1(string ratio)
 	{
 		Window w = new Window();
-		w.Control<ComboBox>("comboBoxRatio").Text = "2.5";
+		w.Control<ComboBox>("comboBoxRatio").Text = ratio;
 		using (Dialogs d = new Dialogs())
 		{
 			w.Control<RadioButton>("radioButton2").PerformClick();
