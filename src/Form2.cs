@@ -194,7 +194,7 @@ namespace qqcut
 			}
 			else
 			{
-				double scaleByWidth = (double)this.fullImage.Width / 612.0;
+				double scaleByWidth = (double)this.fullImage.Width / (double)this._fullScreenWidth;
 				int resizedHeight = (int)((float)this.fullImage.Height / scaleByWidth);
 				Bitmap bmpSrc2 = new Bitmap(this.fullImage);
 				if (this.percent > 1.0)
