@@ -191,6 +191,7 @@ namespace qqcut
 					resizedWidth = (int)((double)resizedWidth * this.percent);
 				}
 				this.resizedfullBmp = Form1.KiResizeImage(bmpSrc, resizedWidth, this._fullScreenHeight, 0);
+				bmpSrc.Dispose();
 			}
 			else
 			{
@@ -204,7 +205,12 @@ namespace qqcut
 					resizedHeight = (int)((double)resizedHeight * this.percent);
 				}
 				this.resizedfullBmp = Form1.KiResizeImage(bmpSrc2, this._fullScreenWidth, resizedHeight, 0);
+				bmpSrc2.Dispose();
 			}
+			// Disposing the photo releases its file; the previous buffer is replaced here.
+			this.fullImage.Dispose();
+			if (this.M_map_bufferpicfull != null)
+				this.M_map_bufferpicfull.Dispose();
 			//上下两张图片修正
 			this.M_map_bufferpicfull = this.resizedfullBmp;
 			Bitmap topPic = null;
