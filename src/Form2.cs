@@ -250,6 +250,7 @@ namespace qqcut
 		{
 			Graphics graphics = this.pictureBoxTop.CreateGraphics();
 			graphics.DrawImage(this.M_map_bufferpicfull, new Rectangle(0, 0, this.pictureBoxTop.Width, this.pictureBoxTop.Height), new Rectangle(-this.M_int_mxTop, -this.M_int_myTop-m_delta, this.pictureBoxTop.Width, this.pictureBoxTop.Height), GraphicsUnit.Pixel);
+			graphics.Dispose();
 		}
 		private void setTopPos(Point location)
 		{
@@ -288,6 +289,7 @@ namespace qqcut
 				graphics.DrawImage(this.topAvatar, (float)(24), (float)(230+m_delta));
 				graphics.DrawImage(this.topZan, (float)(460), (float)(64));
 			}
+			graphics.Dispose();
 		}
 		private void pictureBoxTop_MouseMove(object sender, MouseEventArgs e)
 		{
@@ -350,6 +352,7 @@ namespace qqcut
 				{
 					graphics.FillRectangles(Brushes.White, rects);
 				}
+				graphics.Dispose();
 			}
 		}
 		/// <summary>
@@ -679,6 +682,8 @@ namespace qqcut
 			{
 				graphics2.FillRectangles(Brushes.White, rects);
 			}
+			graphics.Dispose();
+			graphics2.Dispose();
 			this.pictureBoxBottom.Image = this.tempBottom;
 
 		}
