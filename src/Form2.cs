@@ -167,8 +167,8 @@ namespace qqcut
 			// scale.
 			ResetAllValue();	
 			this.fullImage=Image.FromFile(fileName);
-			double screenRatio = (double)this._fullScreenWidth / (double)this._fullScreenHeight;
-			double imageRatio = (double)this.fullImage.Width / (double)this.fullImage.Height;
+			double screenRatio = (double)this._fullScreenWidth / this._fullScreenHeight;
+			double imageRatio = (double)this.fullImage.Width / this.fullImage.Height;
 			// Logo mode warns only when the height is also under 960; the other modes warn
 			// whenever the image is under 640x1262.
 			if ((this.fullImage.Width < 640 || this.fullImage.Height < 1262) && (this.radioButton3.Checked && this.fullImage.Height < 960))
@@ -179,30 +179,30 @@ namespace qqcut
 			// 1280x2000 gives scaleByHeight 1.585 and resizedWidth 807.
 			if (screenRatio < imageRatio)
 			{
-				double scaleByHeight = (double)this.fullImage.Height / (double)this._fullScreenHeight;
-				int resizedWidth = (int)((float)this.fullImage.Width / scaleByHeight);
+				double scaleByHeight = (double)this.fullImage.Height / this._fullScreenHeight;
+				int resizedWidth = (int)(this.fullImage.Width / scaleByHeight);
 				Bitmap bmpSrc = new Bitmap(this.fullImage);
 				if (this.percent > 1.0)
 				{
 					// With percent 1.3 the target becomes 832x1640 (1262*1.3 = 1640.6, truncated),
 					// and it stays so until the next ResetAllValue.
-					this._fullScreenWidth = (int)((double)this._fullScreenWidth * this.percent);
-					this._fullScreenHeight = (int)((double)this._fullScreenHeight * this.percent);
-					resizedWidth = (int)((double)resizedWidth * this.percent);
+					this._fullScreenWidth = (int)(this._fullScreenWidth * this.percent);
+					this._fullScreenHeight = (int)(this._fullScreenHeight * this.percent);
+					resizedWidth = (int)(resizedWidth * this.percent);
 				}
 				this.resizedfullBmp = Form1.KiResizeImage(bmpSrc, resizedWidth, this._fullScreenHeight, 0);
 				bmpSrc.Dispose();
 			}
 			else
 			{
-				double scaleByWidth = (double)this.fullImage.Width / (double)this._fullScreenWidth;
-				int resizedHeight = (int)((float)this.fullImage.Height / scaleByWidth);
+				double scaleByWidth = (double)this.fullImage.Width / this._fullScreenWidth;
+				int resizedHeight = (int)(this.fullImage.Height / scaleByWidth);
 				Bitmap bmpSrc2 = new Bitmap(this.fullImage);
 				if (this.percent > 1.0)
 				{
-					this._fullScreenWidth = (int)((double)this._fullScreenWidth * this.percent);
-					this._fullScreenHeight = (int)((double)this._fullScreenHeight * this.percent);
-					resizedHeight = (int)((double)resizedHeight * this.percent);
+					this._fullScreenWidth = (int)(this._fullScreenWidth * this.percent);
+					this._fullScreenHeight = (int)(this._fullScreenHeight * this.percent);
+					resizedHeight = (int)(resizedHeight * this.percent);
 				}
 				this.resizedfullBmp = Form1.KiResizeImage(bmpSrc2, this._fullScreenWidth, resizedHeight, 0);
 				bmpSrc2.Dispose();
@@ -286,8 +286,8 @@ namespace qqcut
 			Graphics graphics = this.pictureBoxTop.CreateGraphics();
 			if (this.checkBoxPreview.Checked)
 			{
-				graphics.DrawImage(this.topAvatar, (float)(24), (float)(230+m_delta));
-				graphics.DrawImage(this.topZan, (float)(460), (float)(64));
+				graphics.DrawImage(this.topAvatar, 24, 230+m_delta);
+				graphics.DrawImage(this.topZan, 460, 64);
 			}
 			graphics.Dispose();
 		}
@@ -465,12 +465,12 @@ namespace qqcut
 				g.FillRectangle(Brushes.White, bgRect2);
 				g.DrawImage(this.M_map_bufferpicfull, new Rectangle(0, 0, this.pictureBoxTop.Width, this.pictureBoxTop.Height), new Rectangle(-this.M_int_mxTop, -this.M_int_myTop, this.pictureBoxTop.Width, this.pictureBoxTop.Height), GraphicsUnit.Pixel);
 				
-				g.DrawImage(this.topAvatar, (float)(24), (float)(230+m_delta));
-				g.DrawImage(this.topZan, (float)(460), (float)(64));
+				g.DrawImage(this.topAvatar, 24, 230+m_delta);
+				g.DrawImage(this.topZan, 460, 64);
 				Font f=new Font("宋体",14);
 				Brush brush=new SolidBrush(Color.Red);
-				g.DrawString("QQWallMaker",f, brush,10, (float)(420));
-				g.DrawString("工具制作",f, brush,10, (float)(450));
+				g.DrawString("QQWallMaker",f, brush,10, 420);
+				g.DrawString("工具制作",f, brush,10, 450);
 				Bitmap bottombmp = new Bitmap(640, 304);
 				Graphics g2 = Graphics.FromImage(bottombmp);
 				g2.DrawImage(this.M_map_bufferpicfull, new Rectangle(0, 0, this.pictureBoxBottom.Width, this.pictureBoxBottom.Height), new Rectangle(-this.M_int_mxBottom, -this.M_int_myBottom, this.pictureBoxBottom.Width, this.pictureBoxBottom.Height), GraphicsUnit.Pixel);
@@ -481,7 +481,7 @@ namespace qqcut
 				new Rectangle(0,150,612,4)};
 				Pen pen = new Pen(Brushes.White);
 				g2.FillRectangles(Brushes.White, rects);
-				g.DrawImage(bottombmp, (float)(0+13), (float)(this.m_middle_gap + 400));
+				g.DrawImage(bottombmp, 13, this.m_middle_gap + 400);
 				previewbmp.Save(PreviewFileName, System.Drawing.Imaging.ImageFormat.Jpeg);
 			}
 		}
@@ -666,8 +666,8 @@ namespace qqcut
 			graphics.DrawImage(this.M_map_bufferpicfull, new Rectangle(0, 0, this.pictureBoxTop.Width, this.pictureBoxTop.Height), new Rectangle(-this.M_int_mxTop, -this.M_int_myTop-m_delta, this.pictureBoxTop.Width, this.pictureBoxTop.Height), GraphicsUnit.Pixel);
 			if (this.checkBoxPreview.Checked)
 			{
-				graphics.DrawImage(this.topAvatar, (float)(24), (float)(230 + m_delta));
-				graphics.DrawImage(this.topZan, (float)(460), (float)(64));
+				graphics.DrawImage(this.topAvatar, 24, 230 + m_delta);
+				graphics.DrawImage(this.topZan, 460, 64);
 			}
 			this.pictureBoxTop.Image = this.tempTop;
 			Graphics graphics2 = Graphics.FromImage(tempBottom);
