@@ -137,7 +137,7 @@ namespace qqcut
 			uploadPath = Path.Combine(currentPath, "upload");
 			if (!Directory.Exists(uploadPath))
 			{
-				var newFolder = Directory.CreateDirectory(uploadPath);
+				Directory.CreateDirectory(uploadPath);
 			}
 			// These bitmaps are reused on every top-box mouse release; their sizes match the two
 			// boxes as set below.
@@ -347,7 +347,6 @@ namespace qqcut
 				new Rectangle(304, 0, 4, 304),
 				new Rectangle(458, 0, 4, 304),
 				new Rectangle(0,150,612,4)};
-				Pen pen = new Pen(Brushes.White);
 				if (this.checkBoxPreview.Checked)
 				{
 					graphics.FillRectangles(Brushes.White, rects);
@@ -479,7 +478,6 @@ namespace qqcut
 				new Rectangle(304, 0, 4, 304),
 				new Rectangle(458, 0, 4, 304),
 				new Rectangle(0,150,612,4)};
-				Pen pen = new Pen(Brushes.White);
 				g2.FillRectangles(Brushes.White, rects);
 				g.DrawImage(bottombmp, 13, this.m_middle_gap + 400);
 				previewbmp.Save(PreviewFileName, System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -490,9 +488,7 @@ namespace qqcut
 			// A new Random is seeded from the clock on every call; Next excludes maxValue, so
 			// (1,10) yields 1..9.
 			Random rand = new Random(unchecked((int)DateTime.Now.Ticks));
-			int result = 0;
-			result = rand.Next(minValue, maxValue);
-			return result;
+			return rand.Next(minValue, maxValue);
 		}
 		private void buttonCutPic_Click(object sender, EventArgs e)
 		{
@@ -677,7 +673,6 @@ namespace qqcut
 				new Rectangle(304, 0, 4, 304),
 				new Rectangle(458, 0, 4, 304),
 				new Rectangle(0,150,612,4)};
-			Pen pen = new Pen(Brushes.White);
 			if (this.checkBoxPreview.Checked)
 			{
 				graphics2.FillRectangles(Brushes.White, rects);
