@@ -171,9 +171,9 @@ namespace qqcut
 			double imageRatio = (double)this.fullImage.Width / this.fullImage.Height;
 			// Logo mode warns only when the height is also under 960; the other modes warn
 			// whenever the image is under 640x1262.
-			if ((this.fullImage.Width < 640 || this.fullImage.Height < 1262) && (this.radioButton3.Checked && this.fullImage.Height < 960))
+			if ((this.fullImage.Width < this._fullScreenWidth || this.fullImage.Height < this._fullScreenHeight) && (this.radioButton3.Checked && this.fullImage.Height < this._fullScreenTopAcutalHeight))
 				MessageBox.Show("注意！全屏模式下的QQ照片墙，新手模式建议图片大于640*960，其他模式建议大于640*1262，否则切割后的图片质量可能较差");
-			if ((this.fullImage.Width < 640 || this.fullImage.Height < 1262) && (this.radioButton1.Checked || this.radioButton2.Checked))
+			if ((this.fullImage.Width < this._fullScreenWidth || this.fullImage.Height < this._fullScreenHeight) && (this.radioButton1.Checked || this.radioButton2.Checked))
 				MessageBox.Show("注意！全屏模式下的QQ照片墙，新手模式建议图片大于640*960，其他模式建议大于640*1262，否则切割后的图片质量可能较差");
 			// An image relatively wider than 640:1262 is fitted to height 1262. For example,
 			// 1280x2000 gives scaleByHeight 1.585 and resizedWidth 807.
@@ -226,7 +226,7 @@ namespace qqcut
 			else
 			{
 				topPic = Form1.KiCut(this.resizedfullBmp, 0, 446, this._fullScreenWidth, this._fullScreenTopHeight);
-				bottomPic = Form1.KiCut(this.resizedfullBmp, this._bottomPicPosX, 960, this._fullScreenWidth - this._bottomPicPosX, this._fullScreenBottomHeight);
+				bottomPic = Form1.KiCut(this.resizedfullBmp, this._bottomPicPosX, this._fullScreenTopAcutalHeight, this._fullScreenWidth - this._bottomPicPosX, this._fullScreenBottomHeight);
 			}
 			this.pictureBoxTop.Image = topPic;
 			this.pictureBoxBottom.Image = bottomPic;
@@ -307,7 +307,7 @@ namespace qqcut
 				// buffer gives maxXTop = 640-700 = -60, so the source x ranges over 0..60; a
 				// buffer narrower than the box pins the offset to 0.
 				this.M_int_mxTop = Math.Min(0, Math.Max(this.M_int_maxXTop, this.M_int_mxTop));
-				int bottomRange = this.m_middle_gap + 304;
+				int bottomRange = this.m_middle_gap + this._fullScreenBottomHeight;
 				if (this.radioButton3.Checked)
 				{
 					// The lower bound adds gap+304 (418 with the default gap) so the top drag
@@ -379,7 +379,7 @@ namespace qqcut
 			this.M_int_myBottom += dy;
 			// The bottom x offset stays within [maxXBottom+14, -14], so the source column never
 			// lies left of 14.
-			this.M_int_mxBottom = Math.Min(-14, Math.Max(this.M_int_maxXBottom + 14, this.M_int_mxBottom));
+			this.M_int_mxBottom = Math.Min(-this._bottomPicPosX, Math.Max(this.M_int_maxXBottom + this._bottomPicPosX, this.M_int_mxBottom));
 			if (this.radioButton3.Checked)
 			{
 				// Logo mode keeps the bottom source row at 514 (400+114) or below; the other modes
@@ -402,7 +402,7 @@ namespace qqcut
 				// 612x304 holds four 150-pixel tiles with three 4-pixel gaps across (4*150+3*4)
 				// and two rows with one gap down (2*150+4). p1–p4 form the top row left to right
 				// and p5–p8 the bottom row; each cut overwrites the files in currentPath.
-				Bitmap bottomArea = Form1.KiCut(this.M_map_bufferpicfull, -this.M_int_mxBottom, -this.M_int_myBottom, 612, 304);
+				Bitmap bottomArea = Form1.KiCut(this.M_map_bufferpicfull, -this.M_int_mxBottom, -this.M_int_myBottom, 612, this._fullScreenBottomHeight);
 				Bitmap tile1 = Form1.KiCut(bottomArea, 0, 0, 150, 150);
 				Bitmap tile2 = Form1.KiCut(bottomArea, 154, 0, 150, 150);
 				Bitmap tile3 = Form1.KiCut(bottomArea, 308, 0, 150, 150);
@@ -458,9 +458,9 @@ namespace qqcut
 			{
 				// The preview height is 304+114+400 = 818 with the default gap; the bottom strip
 				// goes at x 13, below the top area and the gap.
-				Bitmap previewbmp = new Bitmap(640, 304 + this.m_middle_gap + 400);
+				Bitmap previewbmp = new Bitmap(640, this._fullScreenBottomHeight + this.m_middle_gap + this._fullScreenTopHeight);
 				Graphics g = Graphics.FromImage(previewbmp);
-				Rectangle bgRect2 = new Rectangle(0, 0, 640, 304 + this.m_middle_gap + 400);
+				Rectangle bgRect2 = new Rectangle(0, 0, 640, this._fullScreenBottomHeight + this.m_middle_gap + this._fullScreenTopHeight);
 				g.FillRectangle(Brushes.White, bgRect2);
 				g.DrawImage(this.M_map_bufferpicfull, new Rectangle(0, 0, this.pictureBoxTop.Width, this.pictureBoxTop.Height), new Rectangle(-this.M_int_mxTop, -this.M_int_myTop, this.pictureBoxTop.Width, this.pictureBoxTop.Height), GraphicsUnit.Pixel);
 				
@@ -470,7 +470,7 @@ namespace qqcut
 				Brush brush=new SolidBrush(Color.Red);
 				g.DrawString("QQWallMaker",f, brush,10, 420);
 				g.DrawString("工具制作",f, brush,10, 450);
-				Bitmap bottombmp = new Bitmap(640, 304);
+				Bitmap bottombmp = new Bitmap(640, this._fullScreenBottomHeight);
 				Graphics g2 = Graphics.FromImage(bottombmp);
 				g2.DrawImage(this.M_map_bufferpicfull, new Rectangle(0, 0, this.pictureBoxBottom.Width, this.pictureBoxBottom.Height), new Rectangle(-this.M_int_mxBottom, -this.M_int_myBottom, this.pictureBoxBottom.Width, this.pictureBoxBottom.Height), GraphicsUnit.Pixel);
 				Rectangle[] rects=new Rectangle[]{
@@ -479,7 +479,7 @@ namespace qqcut
 				new Rectangle(458, 0, 4, 304),
 				new Rectangle(0,150,612,4)};
 				g2.FillRectangles(Brushes.White, rects);
-				g.DrawImage(bottombmp, 13, this.m_middle_gap + 400);
+				g.DrawImage(bottombmp, 13, this.m_middle_gap + this._fullScreenTopHeight);
 				previewbmp.Save(PreviewFileName, System.Drawing.Imaging.ImageFormat.Jpeg);
 			}
 		}
