@@ -689,9 +689,9 @@ namespace qqcut
 
 		private void buttonSetting_Click(object sender, EventArgs e)
 		{
-			FormSetting f4 = new FormSetting();
-			f4.ShowDialog();
-			currentPath = f4.outputFolder;
+			FormSetting formSetting = new FormSetting();
+			formSetting.ShowDialog();
+			currentPath = formSetting.outputFolder;
 		}
 		protected override void Dispose(bool disposing)
 		{
